@@ -20,7 +20,7 @@ public sealed partial class ProtobufSerializer : TypeModel
   /// key and value together, and a value whose runtime type does not match the case fails at the
   /// cast with an InvalidCastException before anything is written.
   /// </summary>
-  protected internal override void Serialize(int key, object value, ProtoWriter dest)
+  protected override void Serialize(int key, object value, ProtoWriter dest)
   {
     // A key not matched by any case falls through the switch and writes nothing to dest, with no
     // exception. Adding a type means adding a case here with a number no other case uses.

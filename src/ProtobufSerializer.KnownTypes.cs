@@ -43,9 +43,9 @@ public sealed partial class ProtobufSerializer : TypeModel
         knownTypes.Add(typeof(Framework.Data.SoundData), 46);
         knownTypes.Add(typeof(Framework.Data.AchievementData), 46);
         knownTypes.Add(typeof(Framework.Data.LocalizedStringData), 46);
-        // Closed generic references share slot 78 with the open GameDataReference entry below.
-        // Each closed type used in the data needs its own line, because a dictionary lookup on one
-        // closed generic type never matches another.
+        // Closed generic references share slot 78 with the non-generic GameDataReference entry
+        // below. Each closed type used in the data needs its own line, because a dictionary lookup
+        // on one closed generic type never matches another.
         knownTypes.Add(typeof(SolvaRexData.GameDataReference<GameScripts.GameModificatorData>), 78);
         knownTypes.Add(typeof(SolvaRexData.GameDataReference<Framework.Data.SoundData>), 78);
         knownTypes.Add(typeof(SolvaRexData.GameDataReference<Sup.Data.PrizePoolData>), 78);
@@ -131,9 +131,6 @@ public sealed partial class ProtobufSerializer : TypeModel
         knownTypes.Add(typeof(Sup.Data.WheelType), 98);
         knownTypes.Add(typeof(Sup.Data.UpgradeType), 99);
         knownTypes.Add(typeof(Sup.Data.ChunkType), 100);
-        // The KeyValuePair instantiations are listed one by one because each closed pair type is a
-        // separate dictionary key. A map with other key or value types would need its own entry
-        // and slot.
         knownTypes.Add(typeof(Sup.Data.TimeData.TimeType), 101);
         knownTypes.Add(typeof(Sup.Data.CurrencyType), 102);
         knownTypes.Add(typeof(Sup.Data.Currency), 103);
@@ -147,6 +144,9 @@ public sealed partial class ProtobufSerializer : TypeModel
         knownTypes.Add(typeof(Sup.Data.LeaderBoardDefinitionData.LeaderBoardOnEndBehaviour), 111);
         knownTypes.Add(typeof(Sup.Data.LeaderBoardDefinitionData.LeaderBoardUpdateScoreBehaviour), 112);
         knownTypes.Add(typeof(Sup.Data.LeaderBoardDefinitionData.LeaderBoardScoreFormat), 113);
+        // The KeyValuePair instantiations are listed one by one because each closed pair type is a
+        // separate dictionary key. A map with other key or value types would need its own entry
+        // and slot.
         // This pair type, with string key and value, takes slot 114, and the pair holding
         // PackageInfo takes 115.
         knownTypes.Add(typeof(System.Collections.Generic.KeyValuePair<string, string>), 114);

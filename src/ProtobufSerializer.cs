@@ -263,9 +263,9 @@ public sealed partial class ProtobufSerializer : TypeModel
       WriteAICarData((Sup.Data.AICarData)value, dest);
       break;
     case 75:
-      // DrawFromPoolData and ChestCycleStepData are cast without a namespace, so they resolve
-      // through the using directives at the top of the file; adding a using that brings in another
-      // type of the same name would make these casts ambiguous.
+      // DrawFromPoolData and ChestCycleStepData are cast without a namespace: they lie in the
+      // global namespace, which name lookup searches before the using directives at the top of the
+      // file.
       WriteDrawFromPoolData((DrawFromPoolData)value, dest);
       break;
     case 76:
